@@ -36,7 +36,7 @@ namespace MyCreate {
 				sw.WriteLine(value);
 				sw.Close();
 
-			System.Diagnostics.Process p = System.Diagnostics.Process.Start("notepad.exe", (desiPath + key + ".txt"));
+			System.Diagnostics.Process.Start("notepad.exe", desiPath + key + ".txt");
 			}
 					}
 
